@@ -49,6 +49,8 @@ namespace Peldevio.Xml.Tests
 		{
 			Assert.Throws<FileNotFoundException>(() => RomCollection.Load(iPath + ".missing"));
 			Assert.Throws<InvalidOperationException>(() => RomCollection.Load(Write("<RomCollection><Main>a</Main>")));
+			// the failed Load must not keep the file open
+			new FileStream(iPath, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
 		}
 	}
 }

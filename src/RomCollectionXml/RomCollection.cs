@@ -41,9 +41,10 @@ namespace Peldevio.Xml.RomCollectionXml
 			XmlSerializer s = new XmlSerializer(typeof(RomCollection));
 			
 			// StreamReader treats aUri as a file path.
-			TextReader r = new StreamReader(aUri);
-			result = (RomCollection)s.Deserialize(r);
-			r.Close();
+			using (TextReader r = new StreamReader(aUri))
+			{
+				result = (RomCollection)s.Deserialize(r);
+			}
 
 			return result;
 		}
